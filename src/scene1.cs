@@ -242,7 +242,7 @@ public class scene1 : MonoBehaviour
 			GameObject.Find ("bomb").GetComponent<tk2dSprite> ().color = new Color(1.0f, 1.0f,1.0f,0);
 			// The text mesh component is destroyed, so no later code may write to count.
 			Destroy (count);
-			hh ();
+			hideHouse ();
 	}
 
 
@@ -250,7 +250,7 @@ public class scene1 : MonoBehaviour
 	/// <summary>
 	/// Hides the house, plants and all crack layers through alpha 0, leaving the objects in place.
 	/// </summary>
-	void hh(){
+	void hideHouse(){
 		GameObject.Find ("house").GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,0);
 		GameObject.Find ("plant1").GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,0);
 		GameObject.Find ("plant2").GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,0);
@@ -258,10 +258,10 @@ public class scene1 : MonoBehaviour
 		GameObject.Find ("c1").GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,0);
 		GameObject.Find ("c2").GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,0);
 		GameObject.Find ("c3").GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,0);
-		ss ();
+		showSoil ();
 
 	}
-	void ss(){
+	void showSoil(){
 	// Shows the soil at full alpha where the house stood.
 	GameObject.Find ("soil").GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,1f);
 		// Holds the next button back for 3 seconds so the explosion can play first.
