@@ -80,10 +80,10 @@ public class scene2: MonoBehaviour
 		IEnumerator waitforAnimation2 (float duration)
 		{
 				yield return new WaitForSeconds (duration);
-				mm ();
+				stopSaw ();
 		}
 
-		void mm ()
+		void stopSaw ()
 		{
 				GameObject.Find ("bl1").GetComponent<tk2dSpriteAnimator> ().Stop ();
 				GameObject.Find ("cutter").GetComponent<AudioSource>().Stop ();
@@ -163,10 +163,10 @@ public class scene2: MonoBehaviour
 		IEnumerator waitforAnimation3 (float duration)
 		{
 				yield return new WaitForSeconds (duration);
-				mmm ();
+				stopSaw2 ();
 		}
 
-		void mmm ()
+		void stopSaw2 ()
 		{
 				GameObject.Find ("bl1").GetComponent<tk2dSpriteAnimator> ().Stop ();
 				GameObject.Find ("cutter").GetComponent<AudioSource>().Stop ();
@@ -236,10 +236,10 @@ public class scene2: MonoBehaviour
 		IEnumerator waitforAnimation4 (float duration)
 		{
 				yield return new WaitForSeconds (duration);
-				jj ();
+				stopSaw3 ();
 		}
 
-		void jj ()
+		void stopSaw3 ()
 		{
 				GameObject.Find ("bl1").GetComponent<tk2dSpriteAnimator> ().Stop ();
 				GameObject.Find ("cutter").GetComponent<AudioSource>().Stop ();
