@@ -225,7 +225,7 @@ public class scene1 : MonoBehaviour
 		GameObject.Find ("clock").GetComponent<AudioSource> ().Play ();
 		i = i - 1;
 		// Updates the displayed digit after the decrement, so 10 itself is never shown.
-		count.text = string.Format ("" + i);
+		count.text = i.ToString ();
 		// A new coroutine is started only while i is at least 1, so exactly one tick reaches i ==
 		// 0 and the explosion runs once.
 		if (i >= 1) {
